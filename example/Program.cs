@@ -15,12 +15,12 @@ public static class Program
         foreach (string arg in args)
         {
             string[] parts = arg.Split(':');
-            if (!cups.ContainsKey(parts[0]))
+            if (!cups.TryGetValue(parts[0], out MonoBehaviour cup))
             {
                 Console.WriteLine("No cup named " + parts[0] + ", skipped");
                 continue;
             }
-            Land(cups[parts[0]], parts.Length > 1 ? parts[1] : "");
+            Land(cup, parts.Length > 1 ? parts[1] : "");
         }
         Console.WriteLine("Lives: " + GameManager.life + ", coins: " + PlayerPrefs.GetInt("coins"));
     }
